@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class CommonControllerLogic
+{
+    public Transform Parent;
+
+    public CommonControllerLogic()
+    {
+
+    }
+
+
+    public CommonControllerLogic(Transform transform)
+    {
+        SetParent(transform);
+    }
+
+
+    public virtual void BlindUI()
+    {
+
+    }
+
+    /// <summary>
+    /// Needs Parent to be set, either by the Transform constructor or by SetParent.
+    /// </summary>
+    public void SetActive(bool f)
+    {
+        Parent.gameObject.SetActive(f);
+    }
+
+    /// <summary>
+    /// Parent is assigned before BlindUI, so an override can bind controls under it.
+    /// </summary>
+    public virtual void SetParent(Transform transform)
+    {
+        Parent = transform;
+        BlindUI();
+    }
+}

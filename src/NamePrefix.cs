@@ -1,0 +1,17 @@
+using System;
+/// <summary>
+/// Field names must match the JSON keys, because LitJson maps values by name.
+/// </summary>
+[Serializable]
+public class NamePrefix
+{
+	public int Id;
+
+	public string Lunguage_CN;
+
+	public string Lunguage_EN;
+
+	public NamePrefix()
+	{
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+/// <summary>
+/// Field names must match the JSON keys, because LitJson maps values by name.
+/// </summary>
+[Serializable]
+public class OtherWordConfig
+{
+	public int Id;
+
+	public string ItemID;
+
+	public string Lunguage_CN;
+
+	public string Lunguage_EN;
+
+	public OtherWordConfig()
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+/// <summary>
+/// The field name must match the JSON array key exactly, or the list stays null.
+/// </summary>
+[Serializable]
+public class ResourceQuantityDatas
+{
+	public List<ResourceQuantityData> ResourceQuantityData;
+
+	public ResourceQuantityDatas()
+	{
+	}
+}
