@@ -3,8 +3,6 @@ using UnityEngine.UI;
 using IxneTia.XGame;
 using IxneTia.XGame.UI;
 using IxneTia.XGame.States;
-using Hotfix_LT.UI;
-using IxneTia.Play;
 
 /// <summary>
 /// Login sub-panel for real-name registration. Its buttons raise GameAction values through

@@ -6,7 +6,6 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using XAsset;
 using IxneTia.CommonUtils;
 using IxneTia.GameEventSystem;
 using IxneTia.XGame.GameState;

@@ -1,5 +1,3 @@
-using Hotfix_LT.Data;
-using IxneTia.FSM;
 
 /// <summary>
 /// 状态流转数据类

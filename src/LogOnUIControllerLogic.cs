@@ -493,16 +493,3 @@ public class LogOnUIControllerLogic : UIControllerLogic
 
     }
 }
-
-/// <summary>
-/// The order matters: RegisterBtn casts each right-top button's index to this enum, so index 0 is
-/// LogOnModel, 1 is PrivacyProtocol, and so on.
-/// </summary>
-public enum LogOnRightTopBtn
-{
-    LogOnModel,
-    PrivacyProtocol,
-    Setting,
-    FeedBack,
-    CostumerService,
-}

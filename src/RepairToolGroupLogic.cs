@@ -1,10 +1,5 @@
-using Hotfix_LT.Net.Manager;
-using Hotfix_LT.UI;
-using Hotfix_LT.UI.Logic;
-using SK;
 using UnityEngine;
 using UnityEngine.UI;
-using IxneTia.Play;
 using IxneTia.XGame;
 using IxneTia.XGame.States;
 using IxneTia.XGame.UI;

@@ -1,4 +1,3 @@
-using Hotfix_LT.Data;
 using IxneTia;
 using System;
 using System.Collections.Generic;

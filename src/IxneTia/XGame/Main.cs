@@ -2,18 +2,13 @@ using System;
 using System.Runtime;
 using DG.Tweening;
 using HotFix_project.Scripts.Common.BaseClass;
-using ResoureLoader;
 using UnityEngine;
 using IxneTia;
-using IxneTia.ObjectPool;
 using IxneTia.StateManagement;
 using IxneTia.XGame;
 using IxneTia.XGame.GameState;
 using IxneTia.XGame.States;
 using IxneTia.XGame.UI;
-using IxneTia.XGame.UI.Effects;
-using IxneTia.XMap;
-using IxneTia.XNetwork;
 
 
 namespace IxneTia.XGame
