@@ -1,6 +1,7 @@
 // Stand-in for Unity's UnityEngine.EventSystems: the UI behaviour base and the pointer events a
 // host sends as touches. There is no renderer, so nothing lies under a screen position: raycasts
 // hit nothing.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine.EventSystems
@@ -84,5 +85,49 @@ namespace UnityEngine.EventSystems
         public bool IsPointerOverGameObject() => false;
 
         public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults) => raycastResults.Clear();
+    }
+
+    /// <summary>Sends an event to an object's handlers; an exception from one is logged, as in Unity.</summary>
+    public static class ExecuteEvents
+    {
+        public delegate void EventFunction<T1>(T1 handler, BaseEventData eventData);
+
+        public static EventFunction<IPointerDownHandler> pointerDownHandler { get; } = (h, d) => h.OnPointerDown((PointerEventData)d);
+        public static EventFunction<IPointerUpHandler> pointerUpHandler { get; } = (h, d) => h.OnPointerUp((PointerEventData)d);
+        public static EventFunction<IPointerClickHandler> pointerClickHandler { get; } = (h, d) => h.OnPointerClick((PointerEventData)d);
+
+        public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
+        {
+            bool handled = false;
+            foreach (var c in target.components.ToArray())
+            {
+                if (c is T handler && c is Behaviour b && b.isActiveAndEnabled)
+                {
+                    handled = true;
+                    try
+                    {
+                        functor(handler, eventData);
+                    }
+                    catch (Exception e)
+                    {
+                        Debug.LogException(e);
+                    }
+                }
+            }
+            return handled;
+        }
+
+        /// <summary>Sends to the object or its nearest parent that handles T; returns that object.</summary>
+        public static GameObject ExecuteHierarchy<T>(GameObject root, BaseEventData eventData, EventFunction<T> callbackFunction) where T : IEventSystemHandler
+        {
+            for (var t = root.transform; t != null; t = t.parent)
+            {
+                if (Execute(t.gameObject, eventData, callbackFunction))
+                {
+                    return t.gameObject;
+                }
+            }
+            return null;
+        }
     }
 }
