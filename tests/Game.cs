@@ -19,7 +19,11 @@ internal static class Game
     /// <summary>Boots with a new, empty persistentDataPath unless one is given.</summary>
     internal static void Boot(string dataPath = null, string assets = null)
     {
-        Application.Quit();
+        // Ends the previous game as quitting does, even when its Launch is gone with its scene.
+        if (Main.Instance != null)
+        {
+            Launch.OnApplicationQuitAction?.Invoke();
+        }
         PlayerLoop.Reset();
         Launch.OnUpdate = Launch.OnLateUpdate = Launch.OnFixedUpdate = Launch.OnApplicationQuitAction = null;
         GameEventDispatcher.Inst.clearEvents();
