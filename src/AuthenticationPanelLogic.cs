@@ -168,7 +168,7 @@ public class AuthenticationPanelLogic : BaseSubPanelLogic<LogOnState>
         Txt_IDCardName = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_IDCardName");
         Txt_IDCardNum = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_IDCardNum");
         Txt_CloseRealNameWrite = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_CloseRealNameWrite");
-        Txt_RealNameWriteTips = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_CloseRealNameWrite");
+        Txt_RealNameWriteTips = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_RealNameWriteTips");
         Txt_RealNameWrite = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_RealNameWrite");
         Txt_IDCardNumPlaceholder = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_IDCardNumPlaceholder");
         Txt_NamePlaceholder = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_NamePlaceholder");

@@ -122,6 +122,8 @@ public class LogOnState : BaseGameState
         string filename = SingletonX<CommonUtils>.getInstance.GetSavePath("Config/Config.txt");
         YSConfig StudentJsonInfo = new YSConfig();
         StudentJsonInfo.Agree = true;
+        File.WriteAllText(filename, JsonMapper.ToJson(StudentJsonInfo));
+        controller.UserAgreeController.gameObject.SetActive(false);
     }
 
     private bool IsExitConfig()
@@ -248,6 +250,11 @@ public class LogOnState : BaseGameState
         // every InitData.
         udid = string.Format("udid{0}{1}{2}", UnityEngine.Random.Range(100, 999999), UnityEngine.Random.Range(100, 999999), UnityEngine.Random.Range(100, 999999));
         CheckLogonPlatformType();
+        // The user agreement is shown until it has been agreed to once.
+        if (!IsExitConfig())
+        {
+            InitQuickSDK();
+        }
     }
 
     private void CheckLogonPlatformType()
@@ -393,6 +400,7 @@ public class LogOnState : BaseGameState
 
     public void ShowBubbleTips(string _tips)
     {
+        BubbleTips.SetTips(_tips);
     }
 
 
@@ -547,6 +555,7 @@ public class LogOnState : BaseGameState
 
     public void RegisterBtn(GameActionButton _btn, GameAction _ga, object _data = null)
     {
+        UIKit.RegisterBtn(GameStateManager, _btn, _ga, _data);
     }
 
     private void OnBtnRepairBtnClick()

@@ -60,7 +60,7 @@ public class LogOnUIControllerLogic : UIControllerLogic
     [SerializeField] private GameObject LogonMenu;
     [SerializeField] private GameObject Authentication;
     /// <summary>
-    /// Seconds left on the resend countdown. It counts while above zero, and Update lowers it each
+    /// Seconds left on the resend countdown. It counts while above zero, and OnUpdate lowers it each
     /// frame.
     /// </summary>
     private float ResendTime;
@@ -359,7 +359,7 @@ public class LogOnUIControllerLogic : UIControllerLogic
     }
 
     /// <summary>
-    /// Starts the countdown from a seconds. A value of zero or less starts nothing, because Update
+    /// Starts the countdown from a seconds. A value of zero or less starts nothing, because OnUpdate
     /// only counts while the value is above zero.
     /// </summary>
     public void SetResendTime(int a)
@@ -372,7 +372,7 @@ public class LogOnUIControllerLogic : UIControllerLogic
     /// The countdown uses Time.deltaTime, so it follows scaled time and stops while timeScale is
     /// zero.
     /// </summary>
-    private void Update()
+    public override void OnUpdate()
     {
         if (ResendTime > 0)
         {
@@ -468,7 +468,7 @@ public class LogOnUIControllerLogic : UIControllerLogic
         Txt_OtherLogon          = SingletonX<UIUtils>.getInstance.FindFunc<Text>            (Parent,"txt_OtherLogon");
         Txt_SendOutTips         = SingletonX<UIUtils>.getInstance.FindFunc<Text>            (Parent,"txt_SendOutTips");
         Txt_SendOutTime         = SingletonX<UIUtils>.getInstance.FindFunc<Text>            (Parent,"txt_SendOutTime");
-        Txt_Resend              = SingletonX<UIUtils>.getInstance.FindFunc<Text>            (Parent,"txt_SendOutTime");
+        Txt_Resend              = SingletonX<UIUtils>.getInstance.FindFunc<Text>            (Parent,"txt_Resend");
         RepairToolGroup = SingletonX<UIUtils>.getInstance.FindFunc<RectTransform>(Parent, "RepairToolGroup");
         RepairToolGroupLogic = new RepairToolGroupLogic();
         RepairToolGroupLogic.SetParent(Parent.gameObject);

@@ -66,12 +66,12 @@ public class RepairToolGroupLogic : BaseSubPanelLogic<LogOnState>
     }
 
     /// <summary>
-    /// Has an empty body, so showing or hiding this panel through SetPanelActive has no effect
-    /// here.
+    /// Shows or hides the panel through its CanvasGroup. Gameobj is the whole log-on screen, so the
+    /// base SetPanelActive must not be used here.
     /// </summary>
     public override void SetPanelActive(bool _isActive = true)
     {
-
+        CG_Panel.SetCGState(_isActive);
     }
 
     /// <summary>
@@ -92,7 +92,7 @@ public class RepairToolGroupLogic : BaseSubPanelLogic<LogOnState>
         Txt_ClearCache = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_ClearCache");
         Txt_ReportLog = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_ReportLog");
         Txt_BtnRepair = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_BtnRepair");
-        Txt_BtnClearCache = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_ClearCache");
+        Txt_BtnClearCache = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_BtnClearCache");
         Txt_BtnReportLog = UIUtils.getInstance.FindFunc<Text>(Parent, "Txt_BtnReportLog");
     }
 }

@@ -119,8 +119,15 @@ static class Program
         {
             return;
         }
-        field.text = text;
-        field.onEndEdit.Invoke(field.text);
+        try
+        {
+            field.text = text;
+            field.onEndEdit.Invoke(field.text);
+        }
+        catch (Exception e)
+        {
+            Debug.LogException(e);
+        }
         PlayerLoop.Step();
     }
 
