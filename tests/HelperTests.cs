@@ -117,4 +117,25 @@ public class HelperTests
         Assert.NotSame(first, Counter.getInstance);
         Assert.Equal(1, Counter.instance.Inits);
     }
+
+    private class Audio : IxneTia.CommonUtils.MonoSingleton<Audio>
+    {
+        public int Inits;
+        protected override void Init() => Inits++;
+    }
+
+    [Fact]
+    public void MonoSingletonMakesOneObjectUnderBootUntilDestroyed()
+    {
+        var boot = new GameObject("Boot");
+
+        var first = Audio.instance;
+        Assert.Same(first, Audio.instance);
+        Assert.Equal(1, first.Inits);
+        Assert.Same(boot.transform, first.transform.parent);
+
+        first.DestroySelf();
+        Assert.True(first == null);
+        Assert.NotSame(first, Audio.instance);
+    }
 }

@@ -50,7 +50,7 @@ public class StartUpTests
     }
 
     [Fact]
-    public void TheTopScreenPassesOnActionsAndTheLastScreenCannotGoBack()
+    public void TheTopScreenPassesOnActionsTheLastCannotGoBackAndClosingAllQuits()
     {
         Game.Boot();
         Game.Frames(10);
@@ -68,6 +68,14 @@ public class StartUpTests
         Assert.IsType<LogOnState>(Game.States.CurrentState);
         Assert.Single(Game.States.ActiveStates);
         Assert.False(quit);
+
+        var states = Game.States;
+        Application.quitting += onQuit;
+        states.CloseAllAndChangeState(null, null);
+        Application.quitting -= onQuit;
+        Assert.True(quit);
+        Assert.Empty(states.ActiveStates);
+        Assert.Null(Game.Find("LogOn"));
     }
 
     [Fact]
