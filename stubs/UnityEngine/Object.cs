@@ -25,12 +25,7 @@ namespace UnityEngine
         /// <summary>Copies the object's hierarchy and components into the scene, named "…(Clone)".</summary>
         public static T Instantiate<T>(T original) where T : Object
         {
-            if (original is GameObject go)
-            {
-                return (T)(Object)Scene.Instantiate(go);
-            }
-            var component = (Component)(Object)original;
-            return (T)(Object)Scene.Instantiate(component.gameObject).GetComponent(component.GetType());
+            return (T)(Object)Scene.Instantiate((GameObject)(Object)original);
         }
 
         public static void Destroy(Object obj) => Scene.Destroy(obj);

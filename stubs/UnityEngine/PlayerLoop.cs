@@ -259,7 +259,7 @@ namespace UnityEngine
             {
                 return false;
             }
-            return WaitFor is AsyncOperation operation ? operation.isDone : !(WaitFor is Coroutine c) || c.done;
+            return !(WaitFor is AsyncOperation operation) || operation.isDone;
         }
 
         internal void Run()
