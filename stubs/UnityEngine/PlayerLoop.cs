@@ -200,13 +200,7 @@ namespace UnityEngine
             {
                 return;
             }
-            if (obj is Component component && !(obj is Transform))
-            {
-                component.gameObject.components.Remove(component);
-                Kill(component);
-                return;
-            }
-            var go = obj is Transform t ? t.gameObject : (GameObject)obj;
+            var go = (GameObject)obj;
             go.transform.Detach();
             Destroyed(go);
         }
@@ -219,18 +213,13 @@ namespace UnityEngine
             }
             foreach (var c in go.components)
             {
-                Kill(c);
+                if (c.awoken)
+                {
+                    Send(c, "OnDestroy");
+                }
+                c.destroyed = true;
             }
             go.destroyed = true;
-        }
-
-        private static void Kill(Component c)
-        {
-            if (c.awoken)
-            {
-                Send(c, "OnDestroy");
-            }
-            c.destroyed = true;
         }
     }
 
