@@ -45,9 +45,14 @@ public class LogOnTests
         System.Action onQuit = () => quit = true;
         Application.quitting += onQuit;
         Game.Click("Btn_Disagree");
+        var log = new StringWriter();
+        var stderr = System.Console.Error;
+        System.Console.SetError(log);
         Game.Click("Btn_Exit");
+        System.Console.SetError(stderr);
         Application.quitting -= onQuit;
         Assert.True(quit);
+        Assert.DoesNotContain("Exception", log.ToString());
     }
 
     [Fact]

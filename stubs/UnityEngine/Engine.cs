@@ -18,8 +18,12 @@ namespace UnityEngine
         /// <summary>Raised by Quit, after every behaviour has had OnApplicationQuit; the host ends then.</summary>
         public static event Action quitting;
 
+        /// <summary>Set by Quit: a player that has quit runs no more frames, until the scene is reset.</summary>
+        internal static bool hasQuit;
+
         public static void Quit()
         {
+            hasQuit = true;
             Scene.SendAll("OnApplicationQuit");
             quitting?.Invoke();
         }

@@ -10,9 +10,13 @@ namespace UnityEngine
 {
     public static class PlayerLoop
     {
-        /// <summary>One frame: Start, FixedUpdate, Update, tweens, coroutines, LateUpdate.</summary>
+        /// <summary>One frame: Start, FixedUpdate, Update, tweens, coroutines, LateUpdate; none after Quit.</summary>
         public static void Step()
         {
+            if (Application.hasQuit)
+            {
+                return;
+            }
             Time.frameCount++;
             foreach (var b in Scene.Behaviours())
             {
@@ -51,6 +55,7 @@ namespace UnityEngine
             DG.Tweening.DOTween.Clear();
             Input.keysDown.Clear();
             Time.frameCount = 0;
+            Application.hasQuit = false;
         }
     }
 
