@@ -36,7 +36,7 @@ static class Program
             switch (parts.Length > 0 ? parts[0] : "")
             {
                 case "frames":
-                    for (int n = int.Parse(arg, CultureInfo.InvariantCulture); n > 0 && !quit; n--)
+                    for (int n = int.Parse(arg, CultureInfo.InvariantCulture); n > 0; n--)
                     {
                         PlayerLoop.Step();
                     }
