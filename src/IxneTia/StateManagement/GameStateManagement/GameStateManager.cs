@@ -38,7 +38,6 @@ namespace IxneTia.StateManagement.GameStateManagement
         {
             InclusiveCurrentState = NextState;
             StateManager.StateChanging = true;
-            StateManager.StateChangedInternal = true;
             base.StartStateChange();
         }
 
