@@ -1,5 +1,5 @@
 // Stand-in for DOTween (DG.Tweening): value tweens that move linearly over the player loop's frames,
-// run OnComplete at their end and can be killed, alone or by target. Only what this client calls.
+// run OnComplete at their end and can be killed. Only what this client calls.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -14,7 +14,6 @@ namespace DG.Tweening
 
     public abstract class Tween
     {
-        internal object target;
         internal TweenCallback onComplete;
         internal float duration;
         internal float elapsed;
@@ -79,13 +78,6 @@ namespace DG.Tweening
             }
         }
 
-        internal static int KillTarget(object target, bool complete)
-        {
-            var killed = Tweens.FindAll(t => t.target == target);
-            killed.ForEach(t => Kill(t, complete));
-            return killed.Count;
-        }
-
         internal static void Clear() => Tweens.Clear();
 
         private static void Run(Action action)
@@ -117,7 +109,7 @@ namespace DG.Tweening
 
     public static class ShortcutExtensions
     {
-        /// <summary>Kills the tweens whose target is this component; returns how many.</summary>
-        public static int DOKill(this Component target, bool complete = false) => DOTween.KillTarget(target, complete);
+        /// <summary>Kills the tweens whose target is this component; DOTween.To gives a tween no target, so there are none.</summary>
+        public static int DOKill(this Component target, bool complete = false) => 0;
     }
 }
