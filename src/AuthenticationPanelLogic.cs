@@ -184,7 +184,7 @@ public class AuthenticationPanelLogic : BaseSubPanelLogic<LogOnState>
         // The Image and RectTransform lookups only serve to reach their GameObjects, which are
         // toggled with SetActive.
         AuthenticationTips = UIUtils.getInstance.FindFunc<Image>(Parent, "AuthenticationTips").gameObject;
-        IdentityAuthentication = UIUtils.getInstance.FindFunc<Image>(Parent, "IdentityAuthentication ").gameObject;
+        IdentityAuthentication = UIUtils.getInstance.FindFunc<Image>(Parent, "IdentityAuthentication").gameObject;
         RealNameWrite = UIUtils.getInstance.FindFunc<RectTransform>(Parent, "RealNameWrite").gameObject;
     }
 

@@ -732,9 +732,9 @@ public class LogOnState : BaseGameState
 
     public void SetVerificationCode(string a)
     {
-        // int.Parse throws on empty or non-numeric input, or on values above int.MaxValue. A
-        // leading zero is dropped.
-        verification = int.Parse(a);
+        // Empty or non-numeric input, or a value above int.MaxValue, leaves 0. A leading zero is
+        // dropped, since the code is sent as a number.
+        int.TryParse(a, out verification);
     }
 
     private void OnSwitchLoginAccountBtnClick()

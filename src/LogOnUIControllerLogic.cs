@@ -263,12 +263,11 @@ public class LogOnUIControllerLogic : UIControllerLogic
 
 
     /// <summary>
-    /// This always shows the return button, whatever a is. Any later SetBtnReturnLogonGroupState
-    /// call decides its final visibility.
+    /// The return button is shown with the local-data panel and hidden with it.
     /// </summary>
     public void SetHaveLocalDataPanelState(bool a = true)
     {
-        SetBtnReturnLogonGroupState(true);       
+        SetBtnReturnLogonGroupState(a);       
         HaveLocalDataPanel.SetActive(a);
     }
 
@@ -389,7 +388,7 @@ public class LogOnUIControllerLogic : UIControllerLogic
         }
 
 
-        if (Input.GetKeyDown(KeyCode.A))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             GameStateManager.LogOnState.ShowExitTipsPanel();
         }
@@ -455,7 +454,7 @@ public class LogOnUIControllerLogic : UIControllerLogic
         // BubbleTips has to be found first, because the bubble logic is built on its transform.
         BubbleTipsPanelLogic    = new BubbleTipsPanelLogic(BubbleTips.transform);
         Raw_PanelBG             = SingletonX<UIUtils>.getInstance.FindFunc<RawImage>        (Parent,"Raw_PanelBG");
-        IF_Account              = SingletonX<UIUtils>.getInstance.FindFunc<InputField>      (Parent,"IF_Account ");
+        IF_Account              = SingletonX<UIUtils>.getInstance.FindFunc<InputField>      (Parent,"IF_Account");
         IF_VerificationCode     = SingletonX<UIUtils>.getInstance.FindFunc<InputField>      (Parent,"IF_VerificationCode");
         Txt_IndulgeGame         = SingletonX<UIUtils>.getInstance.FindFunc<Text>            (Parent,"Txt_IndulgeGame");
         Txt_Treaty              = SingletonX<UIUtils>.getInstance.FindFunc<Text>            (Parent,"txt_Treaty");

@@ -53,6 +53,18 @@ internal static class Game
 
     internal static string NewFolder() => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
+    internal static string CopyAssets()
+    {
+        var assets = NewFolder();
+        foreach (var file in Directory.GetFiles(Assets, "*", SearchOption.AllDirectories))
+        {
+            var copy = Path.Combine(assets, Path.GetRelativePath(Assets, file));
+            Directory.CreateDirectory(Path.GetDirectoryName(copy));
+            File.Copy(file, copy);
+        }
+        return assets;
+    }
+
     internal static GameObject Find(string name) => UIUtils.getInstance.FindFunc(GameObject.Find("UI").transform, name)?.gameObject;
 
     internal static T Get<T>(string name) where T : Component => Find(name).GetComponent<T>();

@@ -114,7 +114,7 @@ public class LogOnTests
     {
         Game.BootToLogOn();
         Game.Click("btn_OtherLogon");
-        var account = Game.Get<InputField>("IF_Account ");
+        var account = Game.Get<InputField>("IF_Account");
 
         Game.Click("Btn_NextStep");
         Assert.True(TipShown("Log_UI_01"));
@@ -128,6 +128,7 @@ public class LogOnTests
         account.onEndEdit.Invoke(account.text);
         Game.Click("Btn_NextStep");
         Assert.True(Game.Shown("VerificationCodePanel"));
+        Assert.False(Game.Shown("btn_ReturnLogonGroup"));
         Assert.Equal("发送至13800138000", Game.Text("txt_SendOutTips"));
         Assert.Equal("60s", Game.Text("txt_SendOutTime"));
         Assert.Equal("重新发送", Game.Text("txt_Resend"));
@@ -136,34 +137,32 @@ public class LogOnTests
         Assert.Equal("30s", Game.Text("txt_SendOutTime"));
         Game.Frames(905);
         Assert.Equal("", Game.Text("txt_SendOutTime"));
-        Game.Click("btn_ReturnLogonGroup");
+        Game.Click("btn_CloseLogonGroup");
+        Game.Click("btn_OtherLogon");
+        Assert.False(Game.Shown("VerificationCodePanel"));
         Game.Click("Btn_NextStep");
         Assert.Equal("60s", Game.Text("txt_SendOutTime"));
 
-        Game.Get<InputField>("IF_VerificationCode").text = "0427";
+        var code = Game.Get<InputField>("IF_VerificationCode");
+        code.text = "0427";
         var verification = typeof(LogOnState).GetField("verification", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         Assert.Equal(427, verification.GetValue(State));
+        code.text = "";
+        Assert.Equal(0, verification.GetValue(State));
     }
 
     [Fact]
-    public void OtherLogOnAndReturnOpenTheGroupAndCloseHidesIt()
+    public void OtherLogOnOpensTheGroupAndCloseHidesIt()
     {
         Game.BootToLogOn();
         Assert.False(Game.Shown("LogonGroup"));
 
         Game.Click("btn_OtherLogon");
         Assert.True(Game.Shown("NoLocalDataPanel"));
+        Assert.False(Game.Shown("btn_ReturnLogonGroup"));
         Assert.False(Game.Shown("AuthenticationPanel"));
         Game.Click("btn_CloseLogonGroup");
         Assert.False(Game.Shown("LogonGroup"));
-
-        Game.Click("btn_OtherLogon");
-        State.SetAccount("13800138000");
-        Game.Click("Btn_NextStep");
-        Assert.False(Game.Shown("NoLocalDataPanel"));
-        Game.Click("btn_ReturnLogonGroup");
-        Assert.True(Game.Shown("NoLocalDataPanel"));
-        Assert.False(Game.Shown("VerificationCodePanel"));
     }
 
     [Fact]
@@ -180,7 +179,7 @@ public class LogOnTests
             if (wayOut != "Btn_CloseAuthentication")
             {
                 Game.Click("Btn_OpenAuthentication");
-                Assert.True(Game.Shown("IdentityAuthentication "));
+                Assert.True(Game.Shown("IdentityAuthentication"));
                 Assert.False(Game.Shown("AuthenticationTips"));
             }
             Game.Click(wayOut);

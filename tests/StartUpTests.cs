@@ -1,6 +1,7 @@
 using System.IO;
 using IxneTia.XGame.States;
 using UnityEngine;
+using UnityEngine.Rendering.Universal;
 using UnityEngine.UI;
 using Xunit;
 
@@ -28,18 +29,29 @@ public class StartUpTests
         Assert.Equal("其他登录", Game.Text("txt_OtherLogon"));
         Assert.True(Game.Get<Toggle>("Toggle_AgreeTreaty").isOn);
         Assert.False(Game.Shown("LoadingAnim"));
+        Assert.Equal(CameraRenderType.Base, Game.Get<Camera>("UICamera").GetUniversalAdditionalCameraData().renderType);
+    }
+
+    [Fact]
+    public void AnOverlayScreenIsDestroyedWithItsState()
+    {
+        var assets = Game.CopyAssets();
+        var table = Path.Combine(assets, "StreamingAssets", "DataTable", "GameStateConfig.json");
+        File.WriteAllText(table, File.ReadAllText(table).Replace("\"Name\":\"Loading\",\"IsOverLayUI\":false", "\"Name\":\"Loading\",\"IsOverLayUI\":true"));
+
+        Game.Boot(assets: assets);
+        Game.Frames(10);
+        Assert.True(Game.Shown("Loading"));
+        Game.Frames(300);
+
+        Assert.IsType<LogOnState>(Game.States.CurrentState);
+        Assert.Null(Game.Find("Loading"));
     }
 
     [Fact]
     public void AMissingTableKeepsTheGameAsleep()
     {
-        var assets = Game.NewFolder();
-        foreach (var file in Directory.GetFiles(Game.Assets, "*", SearchOption.AllDirectories))
-        {
-            var copy = Path.Combine(assets, Path.GetRelativePath(Game.Assets, file));
-            Directory.CreateDirectory(Path.GetDirectoryName(copy));
-            File.Copy(file, copy);
-        }
+        var assets = Game.CopyAssets();
         File.Delete(Path.Combine(assets, "StreamingAssets", "DataTable", "PiecemealData.json"));
 
         Game.Boot(assets: assets);

@@ -68,10 +68,10 @@ static class Program
         Console.WriteLine(quit ? "application quit" : "input ended");
     }
 
-    /// <summary>The first active object under UI with that name (trailing spaces aside).</summary>
+    /// <summary>The first active object under UI with that name.</summary>
     static GameObject Find(string name, Transform t)
     {
-        if (t.name.TrimEnd() == name.TrimEnd() && t.gameObject.activeInHierarchy)
+        if (t.name == name && t.gameObject.activeInHierarchy)
         {
             return t.gameObject;
         }

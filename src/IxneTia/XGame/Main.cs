@@ -117,7 +117,7 @@ namespace IxneTia.XGame
 
         static void OnFixeUpdate()
         {
-            Instance.LateUpdate(); 
+            Instance.FixedUpdate();
         }
 
 

@@ -186,12 +186,12 @@ namespace IxneTia.XGame
             {
                 var newObj = GameObject.Instantiate(obj);
                 newObj.transform.name = newObj.transform.name.Replace("(Clone)", "");
-                // Overlay interfaces go under the overlay root and are not stored as
-                // UIControllerObj. Because of that, the hide, reveal and destroy passes never
-                // touch them.
+                // Overlay interfaces go under the overlay root. They are recorded on the state
+                // too, so the hide, reveal and destroy passes reach them.
                 if (state.Data.OverlayUI)
                 {
                     newObj.transform.SetParent(TransformRootUIOverlay, false);
+                    state.UIControllerObj = newObj;
                 }
                 else
                 {
@@ -203,8 +203,7 @@ namespace IxneTia.XGame
                     {
                         newObj.transform.SetParent(TransformRootUIMain, false);
                     }
-                    // Only main and home interfaces update the static manager reference and get
-                    // recorded on the state.
+                    // Only main and home interfaces update the static manager reference.
                     CurrentGameStateManager = GameStateManager;
                     state.UIControllerObj = newObj;
                 }

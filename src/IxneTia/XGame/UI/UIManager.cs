@@ -32,10 +32,11 @@ namespace IxneTia.XGame.UI
 
         /// <summary>
         /// Both canvases share one camera and one plane distance, so their content renders at the
-        /// same depth.
+        /// same depth. The UI camera goes back to overlay, to be stacked on the scene camera.
         /// </summary>
         public void SetMainCamera(Camera camera, float depth)
         {
+            UICamera.GetUniversalAdditionalCameraData().renderType = CameraRenderType.Overlay;
             CurrentCamera = camera;
             MainCanvas.worldCamera = CurrentCamera;
             OverlayCanvas.worldCamera = CurrentCamera;
@@ -44,11 +45,12 @@ namespace IxneTia.XGame.UI
         }
 
         /// <summary>
-        /// Used for screens without a scene. The UI camera must be enabled here because as an
-        /// overlay camera it only draws when stacked or enabled on its own.
+        /// Used for screens without a scene. An overlay camera draws only when stacked, so the UI
+        /// camera renders here as a base camera of its own.
         /// </summary>
         public void EnableUICamera()
         {
+            UICamera.GetUniversalAdditionalCameraData().renderType = CameraRenderType.Base;
             MainCanvas.worldCamera = UICamera;
             OverlayCanvas.worldCamera = UICamera;
             UICamera.enabled = true;

@@ -24,6 +24,10 @@ namespace HotFix_project.Scripts.Common.BaseClass
         {
         }
 
+        protected virtual void FixedUpdate()
+        {
+        }
+
         protected abstract void OnAppPause(bool quitting);
 
         protected abstract void OnAppResume();
