@@ -58,8 +58,8 @@ public class DataMgr : SingletonX<DataMgr>
 
         yield return unityWebRequest.SendWebRequest();
 
-        // A failed request never increments m_LoadedConfigCnt, so Loadsuccess is never raised for
-        // that start.
+        // A failed request is logged and never increments m_LoadedConfigCnt, so Loadsuccess is
+        // never raised for that start.
         if (unityWebRequest.isDone && unityWebRequest.error == null)
         {
             T t = new T();
@@ -75,6 +75,11 @@ public class DataMgr : SingletonX<DataMgr>
                 CheckReqConfig();
             }
         }
+        else
+        {
+            Debug.LogError("ReqData failed:" + jsonName + " " + unityWebRequest.error);
+        }
+        unityWebRequest.Dispose();
     }
 
 

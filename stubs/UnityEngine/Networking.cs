@@ -14,7 +14,7 @@ namespace UnityEngine.Networking
     {
     }
 
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         private readonly string Url;
 
@@ -46,6 +46,12 @@ namespace UnityEngine.Networking
             }
             isDone = true;
             return new UnityWebRequestAsyncOperation { isDone = true };
+        }
+
+        /// <summary>Releases the downloaded text.</summary>
+        public void Dispose()
+        {
+            downloadHandler.text = null;
         }
     }
 }
