@@ -20,7 +20,7 @@ public class BubbleTipsPanelLogic {
     public BubbleTipsPanelLogic(Transform transform)
     {
         Parent = transform;
-        Blind();
+        Bind();
         Start();
     }
 
@@ -86,7 +86,7 @@ public class BubbleTipsPanelLogic {
               TipsTween.Kill(false);
         }
     }
-    public void Blind()
+    public void Bind()
     {
         Txt_BubbleTips = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_BubbleTips");
         Txt_Tips = UIUtils.getInstance.FindFunc<Text>(Parent, "txt_tips");

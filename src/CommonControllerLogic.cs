@@ -16,7 +16,7 @@ public class CommonControllerLogic
     }
 
 
-    public virtual void BlindUI()
+    public virtual void BindUI()
     {
 
     }
@@ -30,11 +30,11 @@ public class CommonControllerLogic
     }
 
     /// <summary>
-    /// Parent is assigned before BlindUI, so an override can bind controls under it.
+    /// Parent is assigned before BindUI, so an override can bind controls under it.
     /// </summary>
     public virtual void SetParent(Transform transform)
     {
         Parent = transform;
-        BlindUI();
+        BindUI();
     }
 }

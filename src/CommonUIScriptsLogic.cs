@@ -329,7 +329,7 @@ public class CommonUIScriptsLogic
     /// <typeparam name="T"></typeparam>
     ///   <param name="strStart">标签</param>
     /// <returns></returns>
-    public List<T> Blind<T>(string strStart) where T : Component
+    public List<T> Bind<T>(string strStart) where T : Component
     {
         // Searches from GameObj, including GameObj itself, so GameObj must be set first. The
         // prefix match is case-sensitive: "Txt_Title" matches "Txt_", but "txt_Title" does not.
@@ -365,33 +365,33 @@ public class CommonUIScriptsLogic
 
     }
 
-    public void BlindLabs()
+    public void BindLabs()
     {
-        // Labs and Txts both hold Text components and are told apart only by prefix. Each Blind
+        // Labs and Txts both hold Text components and are told apart only by prefix. Each Bind
         // call replaces the list rather than adding to it.
-        Labs = Blind<Text>("Lab_");
+        Labs = Bind<Text>("Lab_");
     }
 
-    public void BlindText()
+    public void BindText()
     {
-        Txts = Blind<Text>("Txt_");
+        Txts = Bind<Text>("Txt_");
     }
 
-    public void BlindImg()
+    public void BindImg()
     {
-        Imgs = Blind<Image>("Img_");
+        Imgs = Bind<Image>("Img_");
     }
 
-    public void BlindBtn()
+    public void BindBtn()
     {
     }
 
-    public void BlindBtnComs()
+    public void BindBtnComs()
     {
-        BtnComs = Blind<Button>("Btn_");
+        BtnComs = Bind<Button>("Btn_");
     }
 
-    public void BlindRPComs()
+    public void BindRPComs()
     {
         // Any object with the "RP_" prefix is collected, whatever components it has.
         RedPoints = GetGameObjs("RP_");

@@ -34,19 +34,19 @@ public class UserAgreeControllerLogic : CommonControllerLogic
         Parent = transform;
         prop = new CommonUIScriptsLogic(transform.gameObject);
 
-        // BlindUI has to run after prop is created, because it adds the four panels to prop.GOs
+        // BindUI has to run after prop is created, because it adds the four panels to prop.GOs
         // and then binds the buttons.
-        BlindUI();
+        BindUI();
     }
 
-    public override void BlindUI()
+    public override void BindUI()
     {
         prop.GOs.Add(SingletonX<UIUtils>.getInstance.FindFunc<RectTransform>(Parent, "FixedPanel").gameObject);
         prop.GOs.Add(SingletonX<UIUtils>.getInstance.FindFunc<RectTransform>(Parent, "FixedPanel2").gameObject);
         prop.GOs.Add(SingletonX<UIUtils>.getInstance.FindFunc<RectTransform>(Parent, "Pnl_PrivacyAgreement").gameObject);
         prop.GOs.Add(SingletonX<UIUtils>.getInstance.FindFunc<RectTransform>(Parent, "Pnl_UserAgreement").gameObject);
 
-        prop.BlindBtnComs();
+        prop.BindBtnComs();
 
         // Start looks up the panels added above by name, so it must run after they are registered.
         Start();

@@ -89,7 +89,7 @@ public class HelperTests
         scripts.GOs.Add(null);
         scripts.GOs.Add(root);
 
-        scripts.BlindBtnComs();
+        scripts.BindBtnComs();
 
         Assert.Single(scripts.BtnComs);
         Assert.NotNull(scripts.GetButtonCommon("Btn_Agree"));

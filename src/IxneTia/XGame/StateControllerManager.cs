@@ -230,7 +230,7 @@ namespace IxneTia.XGame
         /// Resolves the UI roots by child name under Parent. This has to run before any screen with
         /// an interface is loaded.
         /// </summary>
-        public override void BlindUI()
+        public override void BindUI()
         {
             TransformRootUIMain = UIUtils.getInstance.FindFunc<RectTransform>(Parent, "MainCanvas");
             TransformRootUIOverlay = UIUtils.getInstance.FindFunc<RectTransform>(Parent, "Guide");

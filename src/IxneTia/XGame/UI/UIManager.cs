@@ -56,7 +56,7 @@ namespace IxneTia.XGame.UI
             UICamera.enabled = true;
         }
 
-        public override void BlindUI()
+        public override void BindUI()
         {
              UICamera = UIUtils.getInstance.FindFunc<Camera>(Parent, "UICamera");
 
