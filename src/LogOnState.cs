@@ -96,11 +96,11 @@ public class LogOnState : BaseGameState
             RectTransform raw = controller.UserAgreeController;
             raw.gameObject.SetActive(true);
 
-            controller.UserAgreeControllerLogicx.OnAgree = () =>
+            controller.UserAgreeControllerLogic.OnAgree = () =>
             {
-                SetAgreeUserAggreement();
+                SetAgreeUserAgreement();
             };
-            controller.UserAgreeControllerLogicx.OnDisagree = () =>
+            controller.UserAgreeControllerLogic.OnDisagree = () =>
             {
                 // Refusing the agreement on the second popup quits the application. There is no
                 // path past this screen without agreeing.
@@ -117,22 +117,22 @@ public class LogOnState : BaseGameState
         }
     }
 
-    private void SetAgreeUserAggreement()
+    private void SetAgreeUserAgreement()
     {
         string filename = SingletonX<CommonUtils>.getInstance.GetSavePath("Config/Config.txt");
-        YSConfig StudentJsonInfo = new YSConfig();
-        StudentJsonInfo.Agree = true;
-        File.WriteAllText(filename, JsonMapper.ToJson(StudentJsonInfo));
+        YSConfig config = new YSConfig();
+        config.Agree = true;
+        File.WriteAllText(filename, JsonMapper.ToJson(config));
         controller.UserAgreeController.gameObject.SetActive(false);
     }
 
-    private bool IsExitConfig()
+    private bool ConfigExists()
     {
         string relativePath = $"tmp/Config/Config.txt";
         // This path sits under the "tmp" folder of persistentDataPath. It has to match whatever
         // path GetSavePath builds, or the check will look at the wrong file.
-        Uri dir = new Uri(Path.Combine(Application.persistentDataPath, relativePath));
-        if (File.Exists(dir.LocalPath))
+        Uri file = new Uri(Path.Combine(Application.persistentDataPath, relativePath));
+        if (File.Exists(file.LocalPath))
         {
             return true;
         }
@@ -251,7 +251,7 @@ public class LogOnState : BaseGameState
         udid = string.Format("udid{0}{1}{2}", UnityEngine.Random.Range(100, 999999), UnityEngine.Random.Range(100, 999999), UnityEngine.Random.Range(100, 999999));
         CheckLogonPlatformType();
         // The user agreement is shown until it has been agreed to once.
-        if (!IsExitConfig())
+        if (!ConfigExists())
         {
             InitQuickSDK();
         }

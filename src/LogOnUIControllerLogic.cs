@@ -84,7 +84,7 @@ public class LogOnUIControllerLogic : UIControllerLogic
 
     public RectTransform UserAgreeController;
 
-    public UserAgreeControllerLogic UserAgreeControllerLogicx;
+    public UserAgreeControllerLogic UserAgreeControllerLogic;
 
     public Button Btn_Logon;
     public Button Btn_CloseNotice;
@@ -483,7 +483,7 @@ public class LogOnUIControllerLogic : UIControllerLogic
 
 
         UserAgreeController = SingletonX<UIUtils>.getInstance.FindFunc<RectTransform>(Parent, "UserAgreePanel");
-        UserAgreeControllerLogicx = new UserAgreeControllerLogic((Transform)UserAgreeController);
+        UserAgreeControllerLogic = new UserAgreeControllerLogic((Transform)UserAgreeController);
         Btn_Logon = SingletonX<UIUtils>.getInstance.FindFunc<Button>(Parent, "Btn_Logon");
         Btn_CloseNotice = SingletonX<UIUtils>.getInstance.FindFunc<Button>(Parent, "Btn_CloseNotice");
         NoticePanel = SingletonX<UIUtils>.getInstance.FindFunc<RectTransform>(Parent, "NoticePanel").gameObject;

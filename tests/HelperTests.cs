@@ -40,7 +40,7 @@ public class HelperTests
         Utils.getInstance.MeshToFile(mesh, "v 0 0 0");
         Utils.getInstance.MeshToFile(mesh, "v 1 1 1");
         Assert.Equal("v 1 1 1", File.ReadAllText(mesh));
-        Assert.True(Utils.getInstance.FileExit(mesh));
+        Assert.True(Utils.getInstance.FileExists(mesh));
     }
 
     [Fact]

@@ -73,7 +73,7 @@ namespace IxneTia.CommonUtils
 			return path;
 		}
 
-		public bool FileExit(string path)
+		public bool FileExists(string path)
 		{
 			return System.IO.File.Exists(path);
 		}

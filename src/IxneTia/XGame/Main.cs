@@ -103,7 +103,7 @@ namespace IxneTia.XGame
                 OnAwake();
                 Launch.OnUpdate = OnUpdate;
                 Launch.OnLateUpdate = OnLateUpdate;
-                Launch.OnFixedUpdate = OnFixeUpdate; 
+                Launch.OnFixedUpdate = OnFixedUpdate; 
                 Launch.OnApplicationQuitAction = OnApplicationQuit;
             };
             
@@ -115,7 +115,7 @@ namespace IxneTia.XGame
             Instance.Update();
         }
 
-        static void OnFixeUpdate()
+        static void OnFixedUpdate()
         {
             Instance.FixedUpdate();
         }

@@ -67,9 +67,9 @@ namespace IxneTia.XGame
             }
             // Awake runs after the visibility pass, so a controller already sees its final visible
             // state when it starts.
-            if (state.ScneControllerLogic != null)
+            if (state.SceneControllerLogic != null)
             {
-                state.ScneControllerLogic.OnAwake();
+                state.SceneControllerLogic.OnAwake();
             }
             if(state.UIControllerLogic != null)
             {
@@ -127,9 +127,9 @@ namespace IxneTia.XGame
             {
                 if (LoadedStates[i].IsVisible)
                 {
-                    if (LoadedStates[i].ScneControllerLogic != null)
+                    if (LoadedStates[i].SceneControllerLogic != null)
                     {
-                        LoadedStates[i].ScneControllerLogic.OnUpdate();
+                        LoadedStates[i].SceneControllerLogic.OnUpdate();
                     }
                     if (LoadedStates[i].UIControllerLogic != null)
                     {
@@ -145,9 +145,9 @@ namespace IxneTia.XGame
             {
                 if (LoadedStates[i].IsVisible)
                 {
-                    if (LoadedStates[i].ScneControllerLogic != null)
+                    if (LoadedStates[i].SceneControllerLogic != null)
                     {
-                        LoadedStates[i].ScneControllerLogic.OnLateUpdate();
+                        LoadedStates[i].SceneControllerLogic.OnLateUpdate();
                     }
                     if (LoadedStates[i].UIControllerLogic != null)
                     {

@@ -255,13 +255,13 @@ namespace IxneTia.XGame.GameState
         protected override bool BlockStateChange(BaseGameState newState)
         {
             // Going back from the only screen left is refused, because nothing would be under it.
-            bool vg = ((newState == null && ActiveStates.Count == 1));
-            if (vg)
+            bool isBackFromLastScreen = ((newState == null && ActiveStates.Count == 1));
+            if (isBackFromLastScreen)
             {
                 return true;
             }
 
-            return (StateManager.StateChanging && !vg);
+            return (StateManager.StateChanging && !isBackFromLastScreen);
         }
 
         protected override void ToNullState()
@@ -274,7 +274,7 @@ namespace IxneTia.XGame.GameState
         /// <summary>
         /// 通过game state获取状态数据
         /// </summary>
-        public bool IsGameStateInConfig(StatesData.GameStates state, ref StatesData.StateData statex)
+        public bool IsGameStateInConfig(StatesData.GameStates state, ref StatesData.StateData stateData)
         {
             var value = state.ToString();
             if (GameStateConfigMgr.m_ins == null)
@@ -283,7 +283,7 @@ namespace IxneTia.XGame.GameState
             {
                 if (kvp.Value.GameState.Equals(value))
                 {
-                    statex = CreateState(kvp.Value);
+                    stateData = CreateState(kvp.Value);
                     return true;
                 }
             }

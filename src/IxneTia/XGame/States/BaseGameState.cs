@@ -26,7 +26,7 @@ namespace IxneTia.XGame.States
         public GameObject UIControllerObj;
 
         public UIControllerLogic UIControllerLogic;
-        public SceneControllerLogic ScneControllerLogic;
+        public SceneControllerLogic SceneControllerLogic;
 
         public StatesData.GameStates GameState { get; private set; }
 

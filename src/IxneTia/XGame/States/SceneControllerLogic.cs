@@ -51,7 +51,7 @@ namespace IxneTia.XGame.States
 
         public virtual void BindInf(BaseGameState state)
         {
-            state.ScneControllerLogic = this;
+            state.SceneControllerLogic = this;
             StateCamera = UIUtils.getInstance.FindFunc<Camera>(state.SceneController.transform, "ScenceCamera");
         }
 
