@@ -115,7 +115,7 @@ public class AuthenticationPanelLogic : BaseSubPanelLogic<LogOnState>
     {
         AuthenticationTips.SetActive(a);
         // Always the opposite of a.
-        IdentityAuthentication.SetActive(a==true?false:true);
+        IdentityAuthentication.SetActive(!a);
         OpenRealNameWrite(true);
         SetPanelActive(true);
     }

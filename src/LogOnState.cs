@@ -93,8 +93,7 @@ public class LogOnState : BaseGameState
 
         if (!isQuickLogon)
         {
-            RectTransform raw = controller.UserAgreeController;
-            raw.gameObject.SetActive(true);
+            controller.UserAgreeController.gameObject.SetActive(true);
 
             controller.UserAgreeControllerLogic.OnAgree = () =>
             {
@@ -128,7 +127,7 @@ public class LogOnState : BaseGameState
 
     private bool ConfigExists()
     {
-        string relativePath = $"tmp/Config/Config.txt";
+        string relativePath = "tmp/Config/Config.txt";
         // This path sits under the "tmp" folder of persistentDataPath. It has to match whatever
         // path GetSavePath builds, or the check will look at the wrong file.
         Uri file = new Uri(Path.Combine(Application.persistentDataPath, relativePath));

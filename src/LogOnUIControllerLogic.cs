@@ -483,7 +483,7 @@ public class LogOnUIControllerLogic : UIControllerLogic
 
 
         UserAgreeController = SingletonX<UIUtils>.getInstance.FindFunc<RectTransform>(Parent, "UserAgreePanel");
-        UserAgreeControllerLogic = new UserAgreeControllerLogic((Transform)UserAgreeController);
+        UserAgreeControllerLogic = new UserAgreeControllerLogic(UserAgreeController);
         Btn_Logon = SingletonX<UIUtils>.getInstance.FindFunc<Button>(Parent, "Btn_Logon");
         Btn_CloseNotice = SingletonX<UIUtils>.getInstance.FindFunc<Button>(Parent, "Btn_CloseNotice");
         NoticePanel = SingletonX<UIUtils>.getInstance.FindFunc<RectTransform>(Parent, "NoticePanel").gameObject;

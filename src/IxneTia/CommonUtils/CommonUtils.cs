@@ -39,7 +39,7 @@ namespace IxneTia.CommonUtils
 		/// </summary>
 		public T ToEnum<T>(string str)
 		{
-			return (T)Enum.Parse(typeof(T), (string)str);
+			return (T)Enum.Parse(typeof(T), str);
 		}
 
 		public void SetLayerAndTag(string tag, int layer, GameObject parent)

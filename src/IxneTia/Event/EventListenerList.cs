@@ -31,7 +31,7 @@ namespace IxneTia.Event
 
             // Adding a listener already in the set changes nothing. Delegates with the same target
             // and method are equal, so they are kept once.
-            var result = listeners.Add(listener);
+            listeners.Add(listener);
         }
 
         public void Add(string eventId, OnEvent listener)
@@ -43,7 +43,7 @@ namespace IxneTia.Event
                 strListenerMap.Add(eventId, listeners);
             }
 
-            var result = listeners.Add(listener);
+            listeners.Add(listener);
         }
 
         public void Add(EventKey eventId, OnEvent listener)
@@ -55,7 +55,7 @@ namespace IxneTia.Event
                 eventListenerMap.Add(eventId, listeners);
             }
 
-            var result = listeners.Add(listener);
+            listeners.Add(listener);
         }
 
         public void Remove(int eventId, OnEvent listener)
@@ -68,7 +68,7 @@ namespace IxneTia.Event
 
             // An emptied set stays in the map, so GetAllListeners then returns an empty set, not
             // null.
-            var result = listeners.Remove(listener);
+            listeners.Remove(listener);
         }
 
         public void Remove(string eventId, OnEvent listener)
@@ -79,7 +79,7 @@ namespace IxneTia.Event
                 return;
             }
 
-            var result = listeners.Remove(listener);
+            listeners.Remove(listener);
         }
 
         /// <summary>

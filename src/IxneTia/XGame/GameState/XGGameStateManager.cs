@@ -106,8 +106,6 @@ namespace IxneTia.XGame.GameState
 
         public void EnterFirstState()
         {
-            BaseGameState state = EntryState;
-            object data = Data;
             ChangeState(EntryState, Data);
         }
 
@@ -145,8 +143,7 @@ namespace IxneTia.XGame.GameState
             {
                 newState = ActiveStates[ActiveStates.Count - 2];
             }
-            var result = base.ChangeState(newState, data);
-            return result;
+            return base.ChangeState(newState, data);
         }
 
         protected override void StartStateChange()
@@ -154,8 +151,6 @@ namespace IxneTia.XGame.GameState
             // Only change state if the previous state is going to be destroyed or we are showing an overlay
             // the NextState can also be null only when an overlay state is destroyed
             InclusiveCurrentState = NextState;
-
-            var arr = new List<string>();
 
             bool containsNext = ActiveStates.Contains(NextState);
             bool newOverlay = false;
@@ -180,7 +175,6 @@ namespace IxneTia.XGame.GameState
                         break;
                     }
                     SceneControllerManager.DestroyState(ActiveStates[i]);
-                    arr.Add(ActiveStates[i].Data.Name);
                     ActiveStates.RemoveAt(i);
 
                     //  If a next state exists then we are closing with that particular State and not back to window 
@@ -191,7 +185,6 @@ namespace IxneTia.XGame.GameState
                 }
             }
             CloseCurrentScene = false;
-            bool newState = false;
             if (CurrentState == null || CurrentState != NextState)
             {
                 // A target that is already in the stack is only revealed, not loaded again.
@@ -200,7 +193,6 @@ namespace IxneTia.XGame.GameState
                     SceneControllerManager.InstantiateState(NextState);
                     ActiveStates.Add(NextState);
                     NextState.OnLoad(CurrentState, Data);
-                    newState = true;
                 }
                 OnStateChanged();
             }
@@ -255,7 +247,7 @@ namespace IxneTia.XGame.GameState
         protected override bool BlockStateChange(BaseGameState newState)
         {
             // Going back from the only screen left is refused, because nothing would be under it.
-            bool isBackFromLastScreen = ((newState == null && ActiveStates.Count == 1));
+            bool isBackFromLastScreen = newState == null && ActiveStates.Count == 1;
             if (isBackFromLastScreen)
             {
                 return true;
