@@ -107,22 +107,21 @@ public class AuthenticationPanelLogic : BaseSubPanelLogic<LogOnState>
     }
 
     /// <summary>
-    /// a picks which view shows: true shows AuthenticationTips, false shows IdentityAuthentication.
-    /// After this call exactly one of the two is active. RealNameWrite and the panel itself are
-    /// activated whatever a is.
+    /// _isTips picks which view shows: true shows AuthenticationTips, false shows
+    /// IdentityAuthentication. After this call exactly one of the two is active. RealNameWrite and
+    /// the panel itself are activated whatever _isTips is.
     /// </summary>
-    public void OpenAuthenticationTips(bool a=true)
+    public void OpenAuthenticationTips(bool _isTips=true)
     {
-        AuthenticationTips.SetActive(a);
-        // Always the opposite of a.
-        IdentityAuthentication.SetActive(!a);
+        AuthenticationTips.SetActive(_isTips);
+        IdentityAuthentication.SetActive(!_isTips);
         OpenRealNameWrite(true);
         SetPanelActive(true);
     }
 
-    public void OpenRealNameWrite(bool a=true)
+    public void OpenRealNameWrite(bool _isActive=true)
     {
-        RealNameWrite.SetActive(a);
+        RealNameWrite.SetActive(_isActive);
     }
 
     public void OnRealNameWriteBtnClick()

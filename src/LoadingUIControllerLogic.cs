@@ -39,11 +39,11 @@ public class LoadingUIControllerLogic : UIControllerLogic
         CurValue = Slider_Loading.value = 0;
     }
 
-    public void SetLoadingValue(float _i)
+    public void SetLoadingValue(float _value)
     {
-        Slider_Loading.value = _i;
+        Slider_Loading.value = _value;
         // The text shows the truncated integer, so 99.9 displays as "99%".
-        Txt_Loading.text = string.Format(LoadingNum, (int)_i);
+        Txt_Loading.text = string.Format(LoadingNum, (int)_value);
 
         // LoadComplete is called on every call once the value reaches 100. With the guard in
         // TestSlider that happens once per run, because Slider clamps the value to 100.

@@ -281,9 +281,9 @@ public class LogOnState : BaseGameState
     }
 
 
-    public void OnRightTopGroupBtnClick(LogOnRightTopBtn _e)
+    public void OnRightTopGroupBtnClick(LogOnRightTopBtn _btn)
     {
-        switch (_e)
+        switch (_btn)
         {
             case LogOnRightTopBtn.File:
                 controller.SetRepairToolCGState(true);
@@ -509,21 +509,21 @@ public class LogOnState : BaseGameState
         return false;
     }
 
-    public void SetAgreeTreatyIsOn(bool a)
+    public void SetAgreeTreatyIsOn(bool _isOn)
     {
-        IsAgreeTreaty = a;
+        IsAgreeTreaty = _isOn;
     }
 
-    public void SetRememberPassword(bool a)
+    public void SetRememberPassword(bool _isOn)
     {
         if (LogOnSaveLoadData != null)
         {
             // The remember-password toggle has no effect when guest is 0.
             if (LogOnSaveLoadData.guest != 0)
             {
-                LogOnSaveLoadData.IsRememberPassword = a;
+                LogOnSaveLoadData.IsRememberPassword = _isOn;
 
-                if (!a)
+                if (!_isOn)
                 {
                     // Data must be non-null here, or this line throws.
                     LogOnSaveLoadData.Data.password = "";
@@ -729,20 +729,20 @@ public class LogOnState : BaseGameState
         ResponseData(result, out rspGetVerificationCode);
     }
 
-    public void SetVerificationCode(string a)
+    public void SetVerificationCode(string _code)
     {
         // Empty or non-numeric input, or a value above int.MaxValue, leaves 0. A leading zero is
         // dropped, since the code is sent as a number.
-        int.TryParse(a, out verification);
+        int.TryParse(_code, out verification);
     }
 
     private void OnSwitchLoginAccountBtnClick()
     {
     }
 
-    public void SetAccount(string a)
+    public void SetAccount(string _account)
     {
-        Account = a;
+        Account = _account;
     }
 
     private void OnReturnLogonGroupBtnClick()
@@ -761,9 +761,9 @@ public class LogOnState : BaseGameState
         }
     }
 
-    public void SetLogonGroupState(bool a = true)
+    public void SetLogonGroupState(bool _isActive = true)
     {
-        controller.SetLogonGroupState(a);
+        controller.SetLogonGroupState(_isActive);
     }
 
     private void RealNameInfoUpload()

@@ -122,25 +122,25 @@ public class LogOnUIControllerLogic : UIControllerLogic
 
     }
 
-    private void InputVerificationCode(string a)
+    private void InputVerificationCode(string _code)
     {
-        state.SetVerificationCode(a);
+        state.SetVerificationCode(_code);
     }
 
 
 
-    public void SetRightAndLogonState(bool a = true)
+    public void SetRightAndLogonState(bool _isActive = true)
     {
-        CG_RightAndLogon.SetCGState(a);
+        CG_RightAndLogon.SetCGState(_isActive);
     }
 
     /// <summary>
     /// Assigning text raises onValueChanged, so the state also receives this code through
     /// InputVerificationCode.
     /// </summary>
-    public void SetInputVerificationCode(string a)
+    public void SetInputVerificationCode(string _code)
     {
-        IF_VerificationCode.text = a;
+        IF_VerificationCode.text = _code;
     }
 
     public void SetTxt()
@@ -190,14 +190,14 @@ public class LogOnUIControllerLogic : UIControllerLogic
         NoticePanel.SetActive(false);   
     }
 
-    private void InputAccount(string a)
+    private void InputAccount(string _account)
     {
-        state.SetAccount(a);
+        state.SetAccount(_account);
     }
 
-    private void ToggleAgreeTreaty(bool a)
+    private void ToggleAgreeTreaty(bool _isOn)
     {
-        state.SetAgreeTreatyIsOn(a);
+        state.SetAgreeTreatyIsOn(_isOn);
     }
 
     /// <summary>
@@ -212,9 +212,9 @@ public class LogOnUIControllerLogic : UIControllerLogic
     /// <summary>
     /// Assigning text does not raise onEndEdit, so the state's account is not updated by this call.
     /// </summary>
-    public void SetIFAccountTxt(string a)
+    public void SetIFAccountTxt(string _text)
     {
-        IF_Account.text = a;
+        IF_Account.text = _text;
     }
 
 
@@ -228,47 +228,47 @@ public class LogOnUIControllerLogic : UIControllerLogic
         return BubbleTipsPanelLogic;
     }
 
-    public void CloseLogonGroupState(bool a = true)
+    public void CloseLogonGroupState(bool _isActive = true)
     {
         SetLogonGroupState(false);
     }
-    public void SetLogonGroupState(bool a = true)
+    public void SetLogonGroupState(bool _isActive = true)
     {
-        LogonGroup.SetActive(a);
+        LogonGroup.SetActive(_isActive);
     }
 
-    public void SetCompanyLogoState(bool a = true)
+    public void SetCompanyLogoState(bool _isActive = true)
     {
-        CompanyLogo.SetActive(a);
+        CompanyLogo.SetActive(_isActive);
     }
 
-    public void SetVerificationCodePanelState(bool a = true)
+    public void SetVerificationCodePanelState(bool _isActive = true)
     {
-        VerificationCodePanel.SetActive(a);
+        VerificationCodePanel.SetActive(_isActive);
     }
 
-    public void SetLogonMenuState(bool a = true)
+    public void SetLogonMenuState(bool _isActive = true)
     {
-        LogonMenu.SetActive(a);
+        LogonMenu.SetActive(_isActive);
     }
 
-    public void SetAuthenticationState(bool a = true)
+    public void SetAuthenticationState(bool _isActive = true)
     {
-        Authentication.SetActive(a);
+        Authentication.SetActive(_isActive);
     }
-    public void SetNoLocalDataPanelState(bool a = true)
+    public void SetNoLocalDataPanelState(bool _isActive = true)
     {
-        NoLocalDataPanel.SetActive(a);
+        NoLocalDataPanel.SetActive(_isActive);
     }
 
 
     /// <summary>
     /// The return button is shown with the local-data panel and hidden with it.
     /// </summary>
-    public void SetHaveLocalDataPanelState(bool a = true)
+    public void SetHaveLocalDataPanelState(bool _isActive = true)
     {
-        SetBtnReturnLogonGroupState(a);       
-        HaveLocalDataPanel.SetActive(a);
+        SetBtnReturnLogonGroupState(_isActive);       
+        HaveLocalDataPanel.SetActive(_isActive);
     }
 
     /// <summary>
@@ -331,21 +331,21 @@ public class LogOnUIControllerLogic : UIControllerLogic
 
     }
 
-    public void SetBtnReturnLogonGroupState(bool a = true)
+    public void SetBtnReturnLogonGroupState(bool _isActive = true)
     {
-        Btn_ReturnLogonGroup.gameObject.SetActive(a);
+        Btn_ReturnLogonGroup.gameObject.SetActive(_isActive);
     }
 
 
-    public void SetLastLoginAccountTxt(string a = null)
+    public void SetLastLoginAccountTxt(string _text = null)
     {
-        Txt_LastLoginAccount.text = a;
+        Txt_LastLoginAccount.text = _text;
     }
 
 
-    public void SetSendOutTipsTxt(string a = null)
+    public void SetSendOutTipsTxt(string _text = null)
     {
-        Txt_SendOutTips.text = a;
+        Txt_SendOutTips.text = _text;
     }
 
 
@@ -358,12 +358,12 @@ public class LogOnUIControllerLogic : UIControllerLogic
     }
 
     /// <summary>
-    /// Starts the countdown from a seconds. A value of zero or less starts nothing, because OnUpdate
+    /// Starts the countdown from _seconds. A value of zero or less starts nothing, because OnUpdate
     /// only counts while the value is above zero.
     /// </summary>
-    public void SetResendTime(int a)
+    public void SetResendTime(int _seconds)
     {
-        ResendTime = a;
+        ResendTime = _seconds;
     }
 
 
@@ -400,15 +400,15 @@ public class LogOnUIControllerLogic : UIControllerLogic
         return AuthenticationPanelLogic;
     }
 
-    public void SetLoadingAnimState(bool a = true)
+    public void SetLoadingAnimState(bool _isActive = true)
     {
-        LoadingAnim.SetActive(a);
+        LoadingAnim.SetActive(_isActive);
     }
 
-    public void SetGoHomeBtnState(bool a = true)
+    public void SetGoHomeBtnState(bool _isActive = true)
     {
     }
-    public void SetReLoginState(bool a = true)
+    public void SetReLoginState(bool _isActive = true)
     {
     }
 
