@@ -70,7 +70,7 @@ public class BubbleTipsPanelLogic {
     {
         // Moves BubbleTips from its current position to (0, 50, 0) over EndTime seconds, then
         // hides the group. With EndTime 1, it rises 50 units in one second.
-        TipsTween = DOTween.To(() => BubbleTips.transform.localPosition, Vector => { BubbleTips.transform.localPosition = Vector; }, TargetPos, EndTime).OnComplete(()=> 
+        TipsTween = DOTween.To(() => BubbleTips.transform.localPosition, position => { BubbleTips.transform.localPosition = position; }, TargetPos, EndTime).OnComplete(()=> 
         {
              KillTween();
              UIKit.SetCGState(CG_Tips, false);

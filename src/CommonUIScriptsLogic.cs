@@ -145,11 +145,11 @@ public class CommonUIScriptsLogic
 
     public Toggle GetToggle(string name)
     {
-        foreach (Toggle ips in Togs)
+        foreach (Toggle item in Togs)
         {
-            if (ips.name == name)
+            if (item.name == name)
             {
-                return ips;
+                return item;
             }
         }
 
@@ -158,11 +158,11 @@ public class CommonUIScriptsLogic
 
     public GameObject GetRedPoint(string name)
     {
-        foreach (GameObject ips in RedPoints)
+        foreach (GameObject item in RedPoints)
         {
-            if (ips.name == name)
+            if (item.name == name)
             {
-                return ips;
+                return item;
             }
         }
 
@@ -216,41 +216,41 @@ public class CommonUIScriptsLogic
 
     public void OperateImage(string name, UnityAction<Image> callback)
     {
-        Image label = GetImage(name);
-        if (label == null)
+        Image image = GetImage(name);
+        if (image == null)
         {
             return;
         }
 
         if (callback == null)
             return;
-        callback(label);
+        callback(image);
     }
 
     public void OperateButton(string name, UnityAction<Button> callback)
     {
-        Button label = GetButtonCommon(name);
-        if (label == null)
+        Button button = GetButtonCommon(name);
+        if (button == null)
         {
             return;
         }
 
         if (callback == null)
             return;
-        callback(label);
+        callback(button);
     }
 
     public void OperateGameObject(string name, UnityAction<GameObject> callback)
     {
-        GameObject label = GetGameObject(name);
-        if (label == null)
+        GameObject obj = GetGameObject(name);
+        if (obj == null)
         {
             return;
         }
 
         if (callback == null)
             return;
-        callback(label);
+        callback(obj);
     }
 
     //*获取指定类型的组件

@@ -8,7 +8,7 @@ public class UIConstData {
     /// <summary>
     /// 双击的时间
     /// </summary>
-    public const int TOUTCHCOUNTMAX = 2;
+    public const int TOUCHCOUNTMAX = 2;
 }
 public class UIUtils : SingletonX<UIUtils> {
     /// <summary>
